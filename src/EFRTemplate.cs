@@ -1,0 +1,9 @@
+namespace FX_Generator
+{
+    public partial class EFRTemplate
+    {
+        public EFRTemplate()
+        {
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+using log4net;
+
+using VSDComponents;
+using VSDSupport;
+
+using ShowDirectorPC;
+
+using Infragistics.Win;
+using Infragistics.Shared;
+using Infragistics.Win.Misc;
+
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinToolbars;
+
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTabs;
+
+using LicenseValidator;
+
+namespace FX_Generator
+{
+    /// <summary>
+    /// Class of functions to control the tree
+    /// </summary>
+    public class TreeFunctions
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public TreeFunctions()
+        {
+        }
+
+        /// <summary>
+        /// This function show the children of a layer
+        /// </summary>
+        /// <param name="node">Layer to show</param>
+        /// <param name="treeNode">root tree node of this layer</param>
+        public static void ShowChildren(Layer node, UltraTreeNode treeNode)
+        {
+            for(int index = 0; index < node.childrenList.Count; index++)
+            {
+                Layer currentLayer = (Layer)node.childrenList[index];
+                UltraTreeNode child = treeNode.Nodes.Add(currentLayer.ID.ToString(), currentLayer.name);
+                switch(currentLayer.type)
+                {
+                    case LAYER_TYPE.EFFECT_LAYER:
+                        child.Override.NodeAppearance.Image = 0;
+                        break;
+
+                    case LAYER_TYPE.IMAGE_LAYER:
+                        child.Override.NodeAppearance.Image = 1;
+                        break;
+
+                    case LAYER_TYPE.LIGHT_LAYER:
+                        child.Override.NodeAppearance.Image = 2;
+                        break;
+
+                    case LAYER_TYPE.PARTICLE_LAYER:
+                        child.Override.NodeAppearance.Image = 3;
+                        break;
+
+                    case LAYER_TYPE.PIXEL_BAR_LAYER:
+                        child.Override.NodeAppearance.Image = 4;
+                        break;
+
+                    case LAYER_TYPE.TEXT_LAYER:
+                        child.Override.NodeAppearance.Image = 5;
+                        break;
+
+                    case LAYER_TYPE.MESH_3D_LAYER:
+                        child.Override.NodeAppearance.Image = 6;
+                        break;
+                }
+                ShowChildren(currentLayer, child);
+            }
+        }
+    }
+}
