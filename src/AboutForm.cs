@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using FX_Generator_Components.ToolFunctions;
+using static FX_Generator_Components.ToolFunctions;
 using VSDSupport;
 
 namespace FX_Generator

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using FX_Generator_Components.ToolFunctions;
+using static FX_Generator_Components.ToolFunctions;
 
 namespace FX_Generator
 {

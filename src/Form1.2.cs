@@ -6,11 +6,8 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
-using AxXtremePropertyGridLib;
 using log4net;
 using FX_Generator_Components;
-using Examples_FxTest;
-using Dordalix.UI.Forms;
 
 namespace FX_Generator 
 {

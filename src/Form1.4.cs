@@ -9,14 +9,12 @@ using System.Windows.Forms;
 using AxXtremePropertyGrid;
 using XtremePropertyGrid;
 
-using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Shared.Serialization;
 
 using FX_Generator_Components;
 using LicenseValidator;
@@ -375,9 +373,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Colors"]).Show(); }
+				{ ToolFunctions.colorPanel.Show(this); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Colors"]).Close(); }
+				{ ToolFunctions.colorPanel.Hide(); }
 			}
 
 			// SHOW / HIDE PROPERTIES
@@ -423,7 +421,7 @@ namespace FX_Generator
 
 				// Undo / Redo
 					sampleUndo.nameShellUndo = newEffect.Name;
-					sampleRedo.nameShellRedo = newEffect.Name;
+					sampleUndo.nameShellRedo = newEffect.Name;
 					sampleUndo.shellAfter    = newEffect.CloneShell();
 					sampleUndo.shellBefore   = null;
 					stack.InsertRecord(sampleUndo, sampleRedo);
@@ -478,7 +476,7 @@ namespace FX_Generator
 
 						// Undo / Redo
 				    	sampleUndo.nameShellUndo = this.libraryEffects_Container.selectedEffect.Text;
-						sampleRedo.nameShellRedo = this.libraryEffects_Container.selectedEffect.Text;
+						sampleUndo.nameShellRedo = this.libraryEffects_Container.selectedEffect.Text;
 						sampleUndo.shellBefore   = this.effectsLibrary.ShellLibrary.GetShell(this.libraryEffects_Container.selectedEffect.Text).CloneShell();
 						sampleUndo.shellAfter    = null;
 						stack.InsertRecord(sampleUndo, sampleRedo);
@@ -514,7 +512,7 @@ namespace FX_Generator
 
 					// Undo / Redo
 				    sampleUndo.nameShellUndo = duplicateName;
-					sampleRedo.nameShellRedo = duplicateName;
+					sampleUndo.nameShellRedo = duplicateName;
 					sampleUndo.shellBefore   = null;
 					sampleUndo.shellAfter    = duplicateEffect.CloneShell();
 					stack.InsertRecord(sampleUndo, sampleRedo);
@@ -542,10 +540,10 @@ namespace FX_Generator
 
 					// Undo / Redo
 				    sampleUndo.nameShellUndo = newName;
-					sampleRedo.nameShellRedo = newName;
+					sampleUndo.nameShellRedo = newName;
 					sampleUndo.shellBefore   = null;
 					sampleUndo.shellAfter    = newTemplate.CloneShell();
-					stack.InsertRecord(sampleUndo, sampleRedo);
+					stack.InsertRecord(sampleRedo, sampleUndo);
 				}
 			}
 
@@ -1094,7 +1092,7 @@ namespace FX_Generator
 				UndoRedoRecord sampleUndo = new UndoRedoRecord();
 				UndoRedoRecord sampleRedo = new UndoRedoRecord();
 				sampleUndo.nameParticleMixUndo = particleMix.name;
-				sampleRedo.nameParticleMixRedo = particleMix.name;
+				sampleUndo.nameParticleMixRedo = particleMix.name;
 				sampleUndo.particleMixAfter    = particleMix.Clone();
 				sampleUndo.particleMixBefore   = null;
 				stack.InsertRecord(sampleUndo, sampleRedo);
@@ -1119,7 +1117,7 @@ namespace FX_Generator
 							UndoRedoRecord sampleUndo = new UndoRedoRecord();
 							UndoRedoRecord sampleRedo = new UndoRedoRecord();
 							sampleUndo.nameParticleMixUndo = itemsSelected[index];
-							sampleRedo.nameParticleMixRedo = itemsSelected[index];
+							sampleUndo.nameParticleMixRedo = itemsSelected[index];
 							sampleUndo.particleMixBefore   = this.effectsLibrary.get_CustomParticles(itemsSelected[index]).Clone();
 							sampleUndo.particleMixAfter    = null;
 							stack.InsertRecord(sampleUndo, sampleRedo);
@@ -1152,7 +1150,7 @@ namespace FX_Generator
 						UndoRedoRecord sampleUndo = new UndoRedoRecord();
 						UndoRedoRecord sampleRedo = new UndoRedoRecord();
 						sampleUndo.nameParticleMixUndo = particleMix.name;
-						sampleRedo.nameParticleMixRedo = particleMix.name;
+						sampleUndo.nameParticleMixRedo = particleMix.name;
 						sampleUndo.particleMixBefore   = null;
 						sampleUndo.particleMixAfter    = particleMix.Clone();
 						stack.InsertRecord(sampleUndo, sampleRedo);
@@ -1176,12 +1174,12 @@ namespace FX_Generator
 					CustomParticle originalParticleMix = this.effectsLibrary.get_CustomParticles(itemsSelected[0]);
 					CustomParticle clonedParticleMix   = originalParticleMix.Clone();
 					sampleUndo.nameParticleMixUndo = originalParticleMix.name;
-					sampleRedo.nameParticleMixRedo = originalParticleMix.name;
+					sampleUndo.nameParticleMixRedo = originalParticleMix.name;
 					sampleUndo.particleMixBefore   = clonedParticleMix;
 
 					originalParticleMix.sprays.Add(this.manager.GetSprayName(0));
 
-					sampleUndo.particleMixAfter = clonedParticleMix;
+					sampleUndo.particleMixAfter = originalParticleMix.Clone();
 					stack.InsertRecord(sampleUndo, sampleRedo);
 
 					modifiedLibrary = true;
@@ -1215,7 +1213,7 @@ namespace FX_Generator
 
 							int sprayIndex = General.ToInt32(((string) selectedProperty.Tag).Substring(13+itemsSelected[0].Length));
 							sampleUndo.nameParticleMixUndo = selectedParticleMix.name;
-							sampleRedo.nameParticleMixRedo = selectedParticleMix.name;
+							sampleUndo.nameParticleMixRedo = selectedParticleMix.name;
 							sampleUndo.particleMixBefore   = selectedParticleMix.Clone();
 
 							selectedParticleMix.sprays.RemoveAt(sprayIndex);
@@ -1352,6 +1350,28 @@ namespace FX_Generator
 			if (e.Tool.Key == "Create Effects Manager from Library")
 			{
 				this.CreateEffectManagerFromLibrary();
+			}
+
+			// ADD ROW
+			if (e.Tool.Key == "Add Row")
+			{
+				if (this.EffectManager.SelectedTab != null)
+				{
+					DataGrid_Visual currentTab = (DataGrid_Visual) this.EffectManager.SelectedTab.TabPage.Controls[0];
+					currentTab.AddNewRow(new object[currentTab.GetColumnCount()]);
+					currentTab.UpdateDataGrid();
+					currentTab.SetVisibleRow((-1));
+				}
+			}
+
+			// DELETE ROWS
+			if (e.Tool.Key == "Delete Rows")
+			{
+				if (this.EffectManager.SelectedTab != null)
+				{
+					DataGrid_Visual currentTab = (DataGrid_Visual) this.EffectManager.SelectedTab.TabPage.Controls[0];
+					currentTab.DeleteSelectedRows();
+				}
 			}
 
 			// FILL DOWN
@@ -1565,10 +1585,10 @@ namespace FX_Generator
 
 						// Undo / Redo
 				    	sampleUndo.nameShellUndo = this.templateEffects_Container.selectedEffect.Text;
-						sampleRedo.nameShellRedo = this.templateEffects_Container.selectedEffect.Text;
+						sampleUndo.nameShellRedo = this.templateEffects_Container.selectedEffect.Text;
 						sampleUndo.shellBefore   = this.templateLibrary.ShellLibrary.GetShell(this.templateEffects_Container.selectedEffect.Text).CloneShell();
 						sampleUndo.shellAfter    = null;
-						stack.InsertRecord(sampleUndo, sampleRedo);
+						stack.InsertRecord(sampleRedo, sampleUndo);
 
 						// Effect deletion
 						this.templateLibrary.ShellLibrary.DeleteShell(this.templateEffects_Container.selectedEffect.Text);

@@ -6,10 +6,8 @@ using log4net;
 using VSDComponents;
 using VSDSupport;
 
-using ShowDirectorPC;
 
 using Infragistics.Win;
-using Infragistics.Shared;
 using Infragistics.Win.Misc;
 
 using Infragistics.Win.UltraWinTree;
@@ -18,7 +16,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinTabs;
 
 using LicenseValidator;
 
