@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FX_Generator;
+using Infragistics.Win.UltraWinToolbars;
+
+namespace FXGenerator.Tests
+{
+    /// <summary>
+    /// Drives Form1 from behind the licence check: creates it, clicks its tools, answers its dialogs.
+    /// </summary>
+    public static class Harness
+    {
+        private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        private static Timer timer;
+
+        /// <summary>A new main form (the constructor does not check the licence), with an empty APPDATA folder.</summary>
+        public static Form1 NewForm()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), "fxgen-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(appData, "ShowDirector"));
+            Environment.SetEnvironmentVariable("APPDATA", appData);
+            answers.Clear();
+            return new Form1(log4net.LogManager.GetLogger("tests"));
+        }
+
+        /// <summary>A temporary folder for a test's files.</summary>
+        public static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fxgen-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>A private or public field of an object.</summary>
+        public static T Get<T>(object target, string name)
+        {
+            return (T)Find(target.GetType(), name).GetValue(target);
+        }
+
+        /// <summary>Sets a private or public field of an object.</summary>
+        public static void Set(object target, string name, object value)
+        {
+            Find(target.GetType(), name).SetValue(target, value);
+        }
+
+        private static FieldInfo Find(Type type, string name)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                    return field;
+            }
+            throw new MissingFieldException(type.Name, name);
+        }
+
+        /// <summary>Calls a private or public method.</summary>
+        public static object Call(object target, string name, params object[] args)
+        {
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo method = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Length);
+                if (method != null)
+                    return method.Invoke(target, args);
+            }
+            throw new MissingMethodException(target.GetType().Name, name);
+        }
+
+        /// <summary>Clicks a tool of the menus or the toolbar, as the toolbars manager does.</summary>
+        public static void Click(Form1 form, string key)
+        {
+            UltraToolbarsManager manager = Get<UltraToolbarsManager>(form, "ultraToolbarsManager1");
+            Call(form, "ultraToolbarsManager1_ToolClick", manager, new ToolClickEventArgs(manager.Tools[key]));
+        }
+
+        /// <summary>The next modal dialog (message box) is answered with this result.</summary>
+        public static void Answer(DialogResult result)
+        {
+            Enqueue(f => f.DialogResult = result);
+        }
+
+        /// <summary>The next file dialog gets this file name and is accepted.</summary>
+        public static void ChooseFile(string fileName)
+        {
+            Enqueue(f =>
+            {
+                ComboBox name = Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*"));
+                name.Text = fileName;
+                Controls(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
+        /// <summary>The next modal form is handed to an action (it must close it).</summary>
+        public static void Enqueue(Action<Form> action)
+        {
+            answers.Enqueue(action);
+            if (timer == null)
+            {
+                timer = new Timer();
+                timer.Interval = 200;
+                timer.Tick += (s, e) =>
+                {
+                    Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                    if (modal != null && answers.Count > 0)
+                        answers.Dequeue()(modal);
+                };
+                timer.Start();
+            }
+        }
+
+        /// <summary>Number of answers not used yet.</summary>
+        public static int PendingAnswers
+        {
+            get { return answers.Count; }
+        }
+
+        /// <summary>All the controls inside a control.</summary>
+        public static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Controls(child))
+                    yield return grandChild;
+            }
+        }
+    }
+}
