@@ -37,7 +37,14 @@ namespace FX_Generator
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1(Log));
+            try
+            {
+                Application.Run(new Form1(Log));
+            }
+            catch (ObjectDisposedException)
+            {
+                // Mono disposes a maximized form that closes in its Load event before showing it
+            }
         }
     }
 }

@@ -102,27 +102,3 @@ namespace Infragistics.Win.Misc
     {
     }
 }
-
-namespace Infragistics.Shared
-{
-    /// <summary>Placeholder so that `using Infragistics.Shared;` compiles.</summary>
-    internal static class NamespaceAnchor
-    {
-    }
-}
-
-namespace Infragistics.Shared.Serialization
-{
-    /// <summary>Placeholder so that `using Infragistics.Shared.Serialization;` compiles.</summary>
-    internal static class NamespaceAnchor
-    {
-    }
-}
-
-namespace Infragistics.Win.UltraWinTabs
-{
-    /// <summary>Placeholder so that `using Infragistics.Win.UltraWinTabs;` compiles.</summary>
-    internal static class NamespaceAnchor
-    {
-    }
-}
