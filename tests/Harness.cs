@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Windows.Forms;
 using FX_Generator;
 using Infragistics.Win.UltraWinToolbars;
@@ -15,7 +17,38 @@ namespace FXGenerator.Tests
     public static class Harness
     {
         private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
-        private static Timer timer;
+        private static System.Windows.Forms.Timer timer;
+        private static Form host;
+
+        /// <summary>Runs a test body on the one UI thread, where every form of the tests lives.</summary>
+        public static void Run(Action body)
+        {
+            if (host == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    host = new Form();
+                    host.ShowInTaskbar = false;
+                    host.Load += (s, e) => host.Hide();
+                    host.Shown += (s, e) => ready.Set();
+                    Application.Run(host);
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            host.Invoke((Action)(() =>
+            {
+                try { body(); }
+                catch (Exception e) { error = e; }
+                finally { answers.Clear(); }
+            }));
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
+        }
 
         /// <summary>A new main form (the constructor does not check the licence), with an empty APPDATA folder.</summary>
         public static Form1 NewForm()
@@ -84,6 +117,16 @@ namespace FXGenerator.Tests
             Enqueue(f => f.DialogResult = result);
         }
 
+        /// <summary>The next message box is answered with this result; its text is added to the list.</summary>
+        public static void Answer(DialogResult result, List<string> texts)
+        {
+            Enqueue(f =>
+            {
+                texts.Add(Get<string>(f, "msgbox_text"));
+                f.DialogResult = result;
+            });
+        }
+
         /// <summary>The next file dialog gets this file name and is accepted.</summary>
         public static void ChooseFile(string fileName)
         {
@@ -101,7 +144,7 @@ namespace FXGenerator.Tests
             answers.Enqueue(action);
             if (timer == null)
             {
-                timer = new Timer();
+                timer = new System.Windows.Forms.Timer();
                 timer.Interval = 200;
                 timer.Tick += (s, e) =>
                 {
