@@ -24,6 +24,11 @@ namespace FX_Generator_Components
         public Component_Delegates.ParticleMixPropertyChangeDelegate particleMixPropertyChange;
 
         /// <summary>
+        /// The basic particle shown (the one the drawing tools place), null when none
+        /// </summary>
+        public string shownParticle;
+
+        /// <summary>
         /// How each shown item reads its value from the model and writes a new one into it
         /// </summary>
         private class Binding
@@ -51,6 +56,7 @@ namespace FX_Generator_Components
         {
             Properties.propertyGrid.Clear();
             bindings.Clear();
+            shownParticle = null;
         }
 
         /// <summary>
@@ -59,6 +65,7 @@ namespace FX_Generator_Components
         public void ShowParticleProperties(string particleName, ParticleManager particleManager)
         {
             Clear_MiscProperties();
+            shownParticle = particleName;
             foreach (KeyValuePair<string, string> property in particleManager.GetParticleProperties(particleName))
             {
                 string value = property.Value;
