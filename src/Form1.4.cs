@@ -372,6 +372,7 @@ namespace FX_Generator
 			if (e.Tool.Key == "Show / Hide Colors")
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
+				stateButton.Checked = !ToolFunctions.colorPanel.Visible;
 				if (stateButton.Checked == true)
 				{ ToolFunctions.colorPanel.Show(this); }
 				else
