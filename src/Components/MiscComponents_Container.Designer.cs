@@ -35,7 +35,6 @@ namespace FX_Generator_Components
             this.radioButton_Details = new System.Windows.Forms.RadioButton();
             this.particleMixes_listView = new System.Windows.Forms.ListView();
             this.name_columnHeader = new System.Windows.Forms.ColumnHeader();
-            this.sprays_columnHeader = new System.Windows.Forms.ColumnHeader();
             this.mixes_imageList = new System.Windows.Forms.ImageList(this.components);
             this.behaviors_listView = new System.Windows.Forms.ListView();
             this.behavior_columnHeader = new System.Windows.Forms.ColumnHeader();
@@ -84,8 +83,7 @@ namespace FX_Generator_Components
             // particleMixes_listView
             // 
             this.particleMixes_listView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.name_columnHeader,
-            this.sprays_columnHeader});
+            this.name_columnHeader});
             this.particleMixes_listView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.particleMixes_listView.HideSelection = false;
             this.particleMixes_listView.LargeImageList = this.mixes_imageList;
@@ -100,11 +98,6 @@ namespace FX_Generator_Components
             // 
             this.name_columnHeader.Text = "Name";
             this.name_columnHeader.Width = 110;
-            // 
-            // sprays_columnHeader
-            // 
-            this.sprays_columnHeader.Text = "Sprays";
-            this.sprays_columnHeader.Width = 130;
             // 
             // mixes_imageList
             // 
@@ -153,7 +146,6 @@ namespace FX_Generator_Components
         public System.Windows.Forms.RadioButton radioButton_Details;
         private System.Windows.Forms.ListView particleMixes_listView;
         private System.Windows.Forms.ColumnHeader name_columnHeader;
-        private System.Windows.Forms.ColumnHeader sprays_columnHeader;
         private System.Windows.Forms.ImageList mixes_imageList;
         private System.Windows.Forms.ListView behaviors_listView;
         private System.Windows.Forms.ColumnHeader behavior_columnHeader;

@@ -65,7 +65,6 @@ namespace FX_Generator_Components
             {
                 CustomParticle mix = library.get_CustomParticles(index);
                 ListViewItem item = particleMixes_listView.Items.Add(mix.name, 0);
-                item.SubItems.Add(string.Join(", ", mix.sprays));
                 item.Selected = selected.Contains(mix.name);
             }
             particleMixes_listView.EndUpdate();
