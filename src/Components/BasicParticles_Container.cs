@@ -48,7 +48,7 @@ namespace FX_Generator_Components
         }
 
         /// <summary>
-        /// Drops the selection (without showing anything)
+        /// Drops the selection and the particle the drawing tools place (without showing anything)
         /// </summary>
         public void DeselectParticles()
         {
@@ -58,6 +58,10 @@ namespace FX_Generator_Components
                 item.Selected = false;
             }
             silent = false;
+            if (miscProperties != null)
+            {
+                miscProperties.shownParticle = null;
+            }
         }
 
         private void Particles_listView_SelectedIndexChanged(object sender, EventArgs e)

@@ -24,7 +24,8 @@ namespace FX_Generator_Components
         public Component_Delegates.ParticleMixPropertyChangeDelegate particleMixPropertyChange;
 
         /// <summary>
-        /// The basic particle shown (the one the drawing tools place), null when none
+        /// The basic particle chosen in the Basic Particles panel or shown by default (the one the drawing tools place),
+        /// null when none; the panel drops it with its highlight
         /// </summary>
         public string shownParticle;
 
@@ -56,7 +57,6 @@ namespace FX_Generator_Components
         {
             Properties.propertyGrid.Clear();
             bindings.Clear();
-            shownParticle = null;
         }
 
         /// <summary>
