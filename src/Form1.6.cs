@@ -59,6 +59,7 @@ namespace FX_Generator
             urRecord.particleMixBefore = oldParticleMix.Clone();
             urRecord.particleMixAfter = newParticleMix.Clone();
             stack.InsertRecord(urRecord, urRedoRecord);
+            modifiedLibrary = true;
             for (int i = 0; i < this.OpenedEffects.Tabs.Count; i++)
             {
                 EffectTab_Container container = ((EffectTab_Container)this.OpenedEffects.Tabs[i].TabPage.Controls[0]);
