@@ -36,12 +36,21 @@ namespace FX_Generator_Components
         }
 
         /// <summary>
-        /// A copy of the shell as it was at the last CreateShellBackup (a fresh copy on every read, so that
-        /// putting it back into the library leaves the backup itself untouched)
+        /// A copy of the shell as it was at the last CreateShellBackup, under the effect's current name (a rename
+        /// shows at once in the tab and the list and stays); a fresh copy on every read, so that putting it back
+        /// into the library leaves the backup itself untouched
         /// </summary>
         public Shell backupShell
         {
-            get { return backup == null ? null : backup.CloneShell(); }
+            get
+            {
+                Shell copy = backup == null ? null : backup.CloneShell();
+                if (copy != null)
+                {
+                    copy.Name = nameEffect;
+                }
+                return copy;
+            }
         }
 
         /// <summary>
