@@ -742,6 +742,7 @@ namespace FX_Generator
                         if (library.ShellLibrary.GetShell(j).Name.Equals(objName))
                         {
                             library.ShellLibrary.SetShell(j, backup);
+                            ToolFunctions.activeShell = backup;
                             break;
                         }
                     }
