@@ -341,7 +341,7 @@ namespace FX_Generator_Components
                 updating = true;
                 item.Selected = true;
                 updating = false;
-                selectedEffect = item;
+                SelectEffect(item);
             }
         }
     }
