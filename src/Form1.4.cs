@@ -454,7 +454,7 @@ namespace FX_Generator
 						// Check if this effect is being edited
 						for (int index = 0; index < this.OpenedEffects.Tabs.Count; index++)
 						{
-							if (this.OpenedEffects.Tabs[index].Key.EndsWith(this.libraryEffects_Container.selectedEffect.Text))
+							if (this.OpenedEffects.Tabs[index].Key.Equals("effects." + this.libraryEffects_Container.selectedEffect.Text))
 							{
 								EffectTab_Container tabEffect = (EffectTab_Container)this.OpenedEffects.Tabs[index].TabPage.Controls[this.libraryEffects_Container.selectedEffect.Text];
 
@@ -1563,7 +1563,7 @@ namespace FX_Generator
 						// Check if this effect is being edited
 						for (int index = 0; index < this.OpenedEffects.Tabs.Count; index++)
 						{
-							if (this.OpenedEffects.Tabs[index].Key.EndsWith(this.templateEffects_Container.selectedEffect.Text))
+							if (this.OpenedEffects.Tabs[index].Key.Equals("templates." + this.templateEffects_Container.selectedEffect.Text))
 							{
 								EffectTab_Container tabEffect = (EffectTab_Container)this.OpenedEffects.Tabs[index].TabPage.Controls[this.templateEffects_Container.selectedEffect.Text];
 

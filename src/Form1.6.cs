@@ -142,7 +142,7 @@ namespace FX_Generator
             UndoRedoRecord urRedoRecord = new UndoRedoRecord();
             for (int i = 0; i < this.OpenedEffects.Tabs.Count; i++)
             {
-                if (this.OpenedEffects.Tabs[i].Key.EndsWith(oldName) &&
+                if (this.OpenedEffects.Tabs[i].Key.Equals("effects." + oldName) &&
                     this.OpenedEffects.Tabs[i].Key.StartsWith("effects"))
                 {
                     this.OpenedEffects.Tabs[i].Text = newName + "*";
