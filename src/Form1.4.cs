@@ -1513,7 +1513,7 @@ namespace FX_Generator
 
 					if (totalLoaded > 0)
 					{
-						string effectName    = LicenseValidator.Utilities.GetFilenameNoExtension(ToolFunctions.effectLibrary.Path);
+						string effectName    = LicenseValidator.Utilities.GetFilenameNoExtension(ToolFunctions.pathLibrary);
 						string outputPath    = Environment.GetEnvironmentVariable("APPDATA") + "\\ShowDirector\\" + effectName + ".eft";
 						StreamWriter outFile = null;
 
