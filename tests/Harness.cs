@@ -19,12 +19,17 @@ namespace FXGenerator.Tests
         private static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         private static System.Windows.Forms.Timer timer;
         private static Form host;
+        private static bool busy;
+        private static int idleTicks;
+        private static Exception answerError;
 
         /// <summary>Runs a test body on the one UI thread, where every form of the tests lives.</summary>
         public static void Run(Action body)
         {
             if (host == null)
             {
+                // Mono's file dialogs open at the desktop folder and refuse to work where it does not exist
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
                 ManualResetEvent ready = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
                 {
@@ -46,6 +51,9 @@ namespace FXGenerator.Tests
                 catch (Exception e) { error = e; }
                 finally { answers.Clear(); }
             }));
+            if (error == null && answerError != null)
+                error = answerError;
+            answerError = null;
             if (error != null)
                 ExceptionDispatchInfo.Capture(error is TargetInvocationException ? error.InnerException : error).Throw();
         }
@@ -149,8 +157,29 @@ namespace FXGenerator.Tests
                 timer.Tick += (s, e) =>
                 {
                     Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                    if (modal != null && answers.Count > 0)
-                        answers.Dequeue()(modal);
+                    idleTicks = modal != null && answers.Count == 0 && !busy ? idleTicks + 1 : 0;
+                    if (idleTicks > 15)
+                    {
+                        // A modal form nobody answers would hang the run: fail the test instead
+                        answerError = new InvalidOperationException("Unexpected modal form: " + modal.Text + " " + Controls(modal).Select(c => c.Text).FirstOrDefault(t => t.Length > 0));
+                        modal.DialogResult = DialogResult.Cancel;
+                        modal.Close();
+                    }
+                    if (modal == null || answers.Count == 0 || busy)
+                        return;
+                    // Act from the modal form's own loop, so that a message box the action opens can be answered too
+                    busy = true;
+                    Action<Form> next = answers.Dequeue();
+                    host.BeginInvoke((Action)(() =>
+                    {
+                        busy = false;
+                        try { next(modal); }
+                        catch (Exception error)
+                        {
+                            answerError = error;
+                            modal.DialogResult = DialogResult.Cancel;
+                        }
+                    }));
                 };
                 timer.Start();
             }

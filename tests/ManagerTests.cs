@@ -15,15 +15,9 @@ namespace FXGenerator.Tests
     /// <summary>J21-J25 and Export Layer as SCX: the Effects Manager menu and the tree menu's show export.</summary>
     public class ManagerTests
     {
-        // Acts from the modal form's own loop, where a message box it opens can be answered
-        private static void Later(Action<Form> action)
-        {
-            Harness.Enqueue(f => f.BeginInvoke((Action)(() => action(f))));
-        }
-
         private static void Create(string calibers, string durations)
         {
-            Later(f =>
+            Harness.Enqueue(f =>
             {
                 Harness.Get<TextBox>(f, "textBox_Calibers").Text = calibers;
                 Harness.Get<TextBox>(f, "textBox_Durations").Text = durations;
@@ -33,7 +27,7 @@ namespace FXGenerator.Tests
 
         private static void Export(Form1 form, string file)
         {
-            Later(f =>
+            Harness.Enqueue(f =>
             {
                 Harness.Get<TextBox>(f, "destinationFilename_ultraTextEditor").Text = file;
                 Harness.Get<TextBox>(f, "visualReference_ultraTextEditor").Text = "VR1";
@@ -98,7 +92,7 @@ namespace FXGenerator.Tests
 
                 // Same file again: overwrite (Yes), then the message
                 List<string> texts = new List<string>();
-                Later(f =>
+                Harness.Enqueue(f =>
                 {
                     Harness.Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("*")).Text = file;
                     Harness.Controls(f).OfType<Button>().First(b => b.Text == "Save").PerformClick();
