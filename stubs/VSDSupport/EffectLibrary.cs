@@ -146,15 +146,6 @@ namespace VSDSupport
         }
 
         /// <summary>
-        /// A user information value, "" when missing.
-        /// </summary>
-        public string GetUserInformation(string key)
-        {
-            string value;
-            return userInformation.TryGetValue(key, out value) ? value : "";
-        }
-
-        /// <summary>
         /// Empties the library: no effects, mixes, information, nor path.
         /// </summary>
         public void Clear()
