@@ -35,6 +35,7 @@ namespace FX_Generator
 			{
 				this.CreateNewLibrary();
 				this.libraryEffects_Container.ShowListOfEffects();
+				this.miscComponents.ShowParticleMixes();
 				this.effectTreeStructure_Viewer.Clear_TreeStructure();
 				this.miscProperties_Viewer.Clear_MiscProperties();
 				this.ChangeTitleForm();
@@ -53,6 +54,11 @@ namespace FX_Generator
 					if(!this.effectsLibrary.Load(effectsLibraryFileDialog.FileName))
 					{
 						MessageBox.Show(ToolFunctions.GetResourceMessage("MessageBox_EffectLibraryNotValid"));
+						this.libraryEffects_Container.ShowListOfEffects();
+						this.miscComponents.ShowParticleMixes();
+						this.effectTreeStructure_Viewer.Clear_TreeStructure();
+						this.miscProperties_Viewer.Clear_MiscProperties();
+						this.ChangeTitleForm();
 						return;
 					}
 					
@@ -198,6 +204,11 @@ namespace FX_Generator
 						if(!this.effectsLibrary.Load(this.recentFiles[index]))
 						{
 							MessageBox.Show(ToolFunctions.GetResourceMessage("MessageBox_EffectLibraryNotValid"));
+							this.libraryEffects_Container.ShowListOfEffects();
+							this.miscComponents.ShowParticleMixes();
+							this.effectTreeStructure_Viewer.Clear_TreeStructure();
+							this.miscProperties_Viewer.Clear_MiscProperties();
+							this.ChangeTitleForm();
 							return;
 						}
 						
@@ -510,6 +521,7 @@ namespace FX_Generator
 					duplicateEffect.Name = duplicateName;
 					this.effectsLibrary.ShellLibrary.AddShell(duplicateEffect);
 					this.libraryEffects_Container.ShowListOfEffects();
+					modifiedLibrary = true;
 
 					// Undo / Redo
 				    sampleUndo.nameShellUndo = duplicateName;
@@ -567,6 +579,7 @@ namespace FX_Generator
 					}
 
 					this.libraryEffects_Container.ShowListOfEffects();
+					this.miscComponents.ShowParticleMixes();
 					this.modifiedLibrary = true;
 				}
 			}
@@ -1128,6 +1141,7 @@ namespace FX_Generator
 
 						modifiedLibrary = true;
 						this.miscComponents.ShowParticleMixes();
+						this.miscProperties_Viewer.Clear_MiscProperties();
 					}
 				}
 			}

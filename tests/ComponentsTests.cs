@@ -109,7 +109,10 @@ namespace FXGenerator.Tests
                 Assert.Equal("Particle[] Particle1[] Particle2[] Particle11[]", Mixes(library));
                 Assert.Equal("Particle Particle1 Particle2 Particle11", string.Join(" ", mixes.Items.Cast<ListViewItem>().Select(i => i.Text)));
 
-                Select(mixes, 1, 3);
+                // Particle11 is shown in Properties, then deleted with Particle1
+                MiscProperties_Viewer properties = Harness.Get<MiscProperties_Viewer>(form, "miscProperties_Viewer");
+                Select(mixes, 3, 1);
+                Assert.Equal("Particle11", Item(properties, "particleMixName").Value);
                 Harness.Answer(DialogResult.No);
                 Harness.Click(form, "Delete Particles");
                 Assert.Equal(4, library.CustomParticleCount);
@@ -117,6 +120,7 @@ namespace FXGenerator.Tests
                 Harness.Click(form, "Delete Particles");
                 Assert.Equal("Particle[] Particle2[]", Mixes(library));
                 Assert.Equal(2, mixes.Items.Count);
+                Assert.Null(Item(properties, "particleMixName"));
 
                 Harness.Click(form, "Undo");
                 Harness.Click(form, "Undo");

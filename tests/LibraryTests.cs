@@ -23,7 +23,7 @@ namespace FXGenerator.Tests
             {
                 Shell shell = new Shell();
                 shell.Name = name;
-                shell.AddLayer(shell.AddLayer(shell.AddLayer(0, new ShellLayer()), new StarLayer()), new DelayLayer());
+                shell.AddLayer(shell.AddLayer(shell.AddLayer(0, new ShellLayer()), new StarLayer { particleName = "mix" }), new DelayLayer());
                 library.ShellLibrary.AddShell(shell);
             }
             CustomParticle mix = new CustomParticle();
@@ -112,6 +112,8 @@ namespace FXGenerator.Tests
                 Harness.Answer(DialogResult.OK, shown);
                 Harness.Click(form, "Open Library");
                 Assert.Equal(ToolFunctions.GetResourceMessage("MessageBox_EffectLibraryNotValid"), shown[1]);
+                Assert.Empty(Names(List(form)));
+                Assert.DoesNotContain(file, form.Text);
 
                 Harness.Click(form, "0");
                 Assert.Equal(4, Names(List(form)).Length);
@@ -177,6 +179,9 @@ namespace FXGenerator.Tests
                 Harness.Click(form, "Filter");
                 Assert.Equal(View.Details, list.effectsContainer_ListView.View);
                 Assert.Equal(new[] { "gamma" }, Names(list));
+                // the filter box is hidden in Thumbnails, and so is its filter
+                list.options_ultraOptionSet.CheckedIndex = 0;
+                Assert.Equal(3, Names(list).Length);
                 filter.Text = "";
                 Harness.Click(form, "Filter");
                 Harness.Click(form, "Sort");
@@ -207,7 +212,9 @@ namespace FXGenerator.Tests
                 Harness.Click(form, "New Effect");
                 Assert.Equal(new[] { "noname", "noname1" }, Names(list));
                 Rename(form, list, "noname", "1");
+                Harness.Set(form, "modifiedLibrary", false);
                 Harness.Click(form, "Duplicate Effect");
+                Assert.True(Harness.Get<bool>(form, "modifiedLibrary"));
                 Select(list, "11");
                 Harness.Click(form, "Duplicate Effect");
                 Assert.Equal(new[] { "1", "noname1", "11", "111" }, Names(list));
@@ -297,9 +304,16 @@ namespace FXGenerator.Tests
                 Harness.Click(form, "Export Effect");
                 Assert.Equal(2, Directory.GetFiles(folder).Length);
 
+                // the panels show the new library's mixes (none), then the mix the effects bring
+                ListView mixes = Harness.Get<ListView>(Harness.Get<MiscComponents_Container>(form, "miscComponents"), "particleMixes_listView");
+                Harness.Click(form, "New Library");
+                Assert.Empty(mixes.Items);
                 Harness.ChooseFile("\"" + one + "\" \"" + Path.Combine(folder, "beta.fx") + "\"");
                 Harness.Click(form, "Import Effect");
-                Assert.Equal(new[] { "alpha", "beta", "alpha1", "beta1" }, Names(list));
+                Harness.ChooseFile("\"" + one + "\"");
+                Harness.Click(form, "Import Effect");
+                Assert.Equal(new[] { "alpha", "beta", "alpha1" }, Names(list));
+                Assert.Equal("mix", mixes.Items.Cast<ListViewItem>().Single().Text);
             });
         }
     }

@@ -160,7 +160,7 @@ namespace FX_Generator_Components
         }
 
         /// <summary>
-        /// The library's shells that pass the filter, in the current sort order
+        /// The library's shells that pass the filter (Details view only, where it is shown), in the current sort order
         /// </summary>
         private List<Shell> GetListedShells()
         {
@@ -172,7 +172,7 @@ namespace FX_Generator_Components
             for (int i = 0; i < library.ShellLibrary.GetShellCount(); i++)
             {
                 Shell shell = library.ShellLibrary.GetShell(i);
-                if (filterText.Length == 0 || shell.Name.IndexOf(filterText, StringComparison.OrdinalIgnoreCase) >= 0)
+                if (filterText.Length == 0 || options_ultraOptionSet.CheckedIndex != 1 || shell.Name.IndexOf(filterText, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     shells.Add(shell);
                 }
