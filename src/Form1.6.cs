@@ -285,6 +285,8 @@ namespace FX_Generator
                     Shell s = ec.libraryEffect.ShellLibrary.GetShell(ec.nameEffect);
                     effectTreeStructure_Viewer.ShowTreeStructure(s);
                     miscProperties_Viewer.ShowLayerProperties(s.GetLayer(0), s, true);
+                    ToolFunctions.colorPanel.colorString = s.GetColorString();
+                    ToolFunctions.colorPanel.DrawColorString();
                     ec.RefreshEffect();
                     ec.RefreshPhysicalStructure();
                 }

@@ -194,12 +194,14 @@ namespace FXGenerator.Tests
                 Assert.Equal("Bouquet*", ed.tabs.SelectedTab.Text);
 
                 // Restore: the saved layers come back, the name stays, and the colour panel edits the restored effect
+                ToolFunctions.colorPanel.ChangeColor(1, Color.Green);
                 ed.Menu(0, "restoreToolStripMenuItem");
                 s = ed.lib.ShellLibrary.GetShell("Bouquet");
                 Assert.Equal("0(1())", Layers(s.GetLayer(0)));
                 Assert.Equal("Bouquet", ed.tabs.SelectedTab.Text);
                 ToolFunctions.colorPanel.ChangeColor(0, Color.Green);
                 Assert.Equal(Color.Green.ToArgb(), s.GetColorString()[0]);
+                Assert.NotEqual(Color.Green.ToArgb(), s.GetColorString()[1]);
 
                 ed.Menu(1, "addDelayLayerToolStripMenuItem");
                 ed.Menu(0, "closeToolStripMenuItem");
@@ -207,10 +209,15 @@ namespace FXGenerator.Tests
                 s = ed.lib.ShellLibrary.GetShell("Bouquet");
                 Assert.Equal("0(1())", Layers(s.GetLayer(0)));
 
+                // closing the first of two tabs: the other one is selected and its page shown
+                var handle = Harness.Get<TabControl>(ed.tabs, "inner").Handle;
                 ed.Open(ed.list, "Bouquet");
+                ed.NewOpenedEffect();
+                ed.tabs.SelectedTab = ed.tabs.Tabs[0];
                 ed.Menu(1, "addDelayLayerToolStripMenuItem");
                 ed.Menu(0, "saveAndCloseToolStripMenuItem");
-                Assert.Equal(0, ed.tabs.Tabs.Count);
+                Assert.Equal("noname", ed.tabs.SelectedTab.Text);
+                Assert.True(Harness.Get<bool>(ed.tabs.SelectedTab.TabPage, "is_visible"));
                 Assert.Equal("0(1(3()))", Layers(ed.lib.ShellLibrary.GetShell("Bouquet").GetLayer(0)));
             });
         }

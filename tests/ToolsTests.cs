@@ -303,6 +303,9 @@ namespace FXGenerator.Tests
                 Assert.Equal("noname*", tab.Text);
                 Tool("Undo");
                 Assert.Equal("FF0000", shell.GetTestingColorString().Substring(0, 6));
+                Assert.Equal(shell.GetColorString(), swatches.Cast<Control>().Select(s => s.BackColor.ToArgb()));
+                panel.ChangeColor(1, Color.Lime);
+                Assert.Equal("FF0000", shell.GetTestingColorString().Substring(0, 6));
             });
         }
     }

@@ -60,12 +60,16 @@ namespace FX_Generator_Components
         }
 
         /// <summary>
-        /// Sets colour index of the active effect (not for templates), redraws and calls refreshEffectDelegate
-        /// with the shell as it was before
+        /// Sets colour index of the active effect's current colours (not for templates), redraws and calls
+        /// refreshEffectDelegate with the shell as it was before
         /// </summary>
         public void ChangeColor(int index, Color color)
         {
             Shell shell = ToolFunctions.activeShell;
+            if (shell != null)
+            {
+                colorString = shell.GetColorString();
+            }
             if (colorString == null || index < 0 || index >= colorString.Count)
             {
                 return;

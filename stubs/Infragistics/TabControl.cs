@@ -157,12 +157,17 @@ namespace Infragistics.Win.UltraWinTabControl
             return tab;
         }
 
-        /// <summary>Removes a tab.</summary>
+        /// <summary>Removes a tab; the page of the tab selected after it is shown (Mono's TabControl keeps the
+        /// SelectedIndex and leaves the page that slides into it hidden).</summary>
         public void Remove(UltraTab tab)
         {
             if (tab != null)
             {
                 owner.inner.TabPages.Remove(tab.TabPage);
+                if (owner.inner.SelectedTab != null)
+                {
+                    ((Control)owner.inner.SelectedTab).Visible = true;
+                }
                 owner.CheckSelection();
             }
         }
