@@ -193,8 +193,8 @@ namespace FX_Generator
                             {
                                 VSDSupport.LayerParticle particle = particles[i];
                                 
-                                float modulus = (float)((particle.x - 0.5f) * patternWidth);
-                                float module = (float)((particle.y - 0.5f) * patternHeight);
+                                float modulus = (float)(particle.x * patternWidth);
+                                float module = (float)(particle.y * patternHeight);
                                 float pos_xy = (float)Math.Sqrt((modulus * modulus) + (module * module));
                                 
                                 int pan = (int)(Math.Atan2(module, modulus) * 180 / (float)Math.PI);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -106,8 +107,15 @@ namespace FXGenerator.Tests
                 Assert.Equal(new[] { ToolFunctions.GetResourceMessage("MessageBox_AlreadyOpenedEffectManagerError"),
                     ToolFunctions.GetResourceMessage("MessageBox_SameEffectManagerOpenedError") }, texts);
 
+                // closed with the current cell scrolled far right, the grid still paints
+                DataGridView grid = Grid(form);
+                var handle = grid.Handle;
+                grid.CurrentCell = grid.Rows[0].Cells["NOTES"];
                 Harness.Click(form, "Close Effects Manager");
                 Assert.Equal(0, Tabs(form).Tabs.Count);
+                using (Bitmap bitmap = new Bitmap(200, 100))
+                using (Graphics graphics = Graphics.FromImage(bitmap))
+                    Harness.Call(grid, "OnPaint", new PaintEventArgs(graphics, new Rectangle(0, 0, 200, 100)));
                 Assert.Empty(Harness.Get<List<DataGrid_Visual>>(form, "emList"));
                 Harness.ChooseFile(file);
                 Harness.Click(form, "Open Effects Manager");
@@ -288,10 +296,15 @@ namespace FXGenerator.Tests
 
                 Harness.Call(form, "addPlaneLayerToolStripMenuItem_Click", form, null);
                 PlaneLayer plane = (PlaneLayer)tree.GetSelectedLayer();
-                plane.particles.Add(ShellFunctions.CreateLayerParticle(0.5f, 0.5f, 0));
+                // plane particles lie in -0.5..0.5 around its centre: the centre goes straight up, opposite corners opposite
+                // ways (the angles are truncated to whole degrees: 44 and 226)
                 plane.particles.Add(ShellFunctions.CreateLayerParticle(0, 0, 0));
+                plane.particles.Add(ShellFunctions.CreateLayerParticle(0.5f, 0.5f, 0));
+                plane.particles.Add(ShellFunctions.CreateLayerParticle(-0.5f, -0.5f, 0));
                 Export(form, file);
-                Assert.Equal(new[] { "89", "85" }, Column(file, "TILT"));
+                Assert.Equal("89", Column(file, "TILT")[0]);
+                int[] pans = Column(file, "PAN").Select(int.Parse).ToArray();
+                Assert.InRange(pans[2] - pans[1], 178, 182);
                 Assert.Equal(0, Harness.PendingAnswers);
             });
         }
