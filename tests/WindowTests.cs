@@ -171,7 +171,9 @@ namespace FXGenerator.Tests
                     close(saved);
                 }
             });
-            Assert.Contains("ShellExecute open " + Application.StartupPath + "\\fxgen.chm", File.ReadAllText(log));
+            string help = Application.StartupPath + "\\fxgen.chm";
+            Assert.Contains("ShellExecute open " + help, File.ReadAllText(log));
+            Assert.True(File.Exists(help.Replace('\\', '/')));
         }
 
         [Fact]
