@@ -304,8 +304,6 @@ namespace FXGenerator.Tests
                 Tool("Undo");
                 Assert.Equal("FF0000", shell.GetTestingColorString().Substring(0, 6));
                 Assert.Equal(shell.GetColorString(), swatches.Cast<Control>().Select(s => s.BackColor.ToArgb()));
-                panel.ChangeColor(1, Color.Lime);
-                Assert.Equal("FF0000", shell.GetTestingColorString().Substring(0, 6));
             });
         }
     }

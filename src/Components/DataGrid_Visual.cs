@@ -348,7 +348,7 @@ namespace FX_Generator_Components
         private void ReleaseTable()
         {
             // back to the first column first: Mono paints from the first displayed column, which would be gone
-            dataGrid_DataGridView.CurrentCell = dataGrid_DataGridView.Rows.Count > 0 ? dataGrid_DataGridView.Rows[0].Cells[0] : null;
+            dataGrid_DataGridView.CurrentCell = dataGrid_DataGridView.Rows.Count > 0 ? FirstVisibleCell(dataGrid_DataGridView.Rows[0]) : null;
             dataGrid_DataGridView.DataSource = null;
             if (table != null)
             {
