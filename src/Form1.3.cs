@@ -133,26 +133,31 @@ namespace FX_Generator
             // Instantiate a manager
             SnapshotManager snapshotManager = new SnapshotManager(Application.StartupPath + "\\Resources\\Particles\\ParticleLibrary.lib", library, 64, 64);
 
-            // Set the snapshot for each shell in the library
-            for (int i = 0; i < library.ShellLibrary.GetShellCount(); i++)
+            try
             {
-                Shell shell = library.ShellLibrary.GetShell(i);
-                float randTime = 0.0f;
-                randTime = -1000.0f;
-                shell.SetSnapshot(snapshotManager.CreateBitmapFromEffect(shell.Name, randTime));
-                flag = true;
-                Messages.SetProgressBarValue(i * 100 / library.ShellLibrary.GetShellCount(), progressForm);
-                progressForm.Refresh();
+                // Set the snapshot for each shell in the library
+                for (int i = 0; i < library.ShellLibrary.GetShellCount(); i++)
+                {
+                    Shell shell = library.ShellLibrary.GetShell(i);
+                    float randTime = 0.0f;
+                    randTime = -1000.0f;
+                    shell.SetSnapshot(snapshotManager.CreateBitmapFromEffect(shell.Name, randTime));
+                    flag = true;
+                    Messages.SetProgressBarValue(i * 100 / library.ShellLibrary.GetShellCount(), progressForm);
+                    progressForm.Refresh();
 
-                // Avoid freezing the application
-                Application.DoEvents();
+                    // Avoid freezing the application
+                    Application.DoEvents();
+                }
             }
+            finally
+            {
+                //Hide the progress bar form
+                progressForm.Close();
 
-            //Hide the progress bar form
-            progressForm.Close();
-
-            // Cleanup the snapshot manager's resources
-            snapshotManager.Deinitialize();
+                // Cleanup the snapshot manager's resources
+                snapshotManager.Deinitialize();
+            }
             return flag;
         }
 
@@ -186,7 +191,7 @@ namespace FX_Generator
             }
             return flag;
         }
-        private void EffectsLibSafeSave(String path)
+        private bool EffectsLibSafeSave(String path)
         {
             WaitDlg waitDlg = new WaitDlg();
             waitDlg.DisplayText = "Saving library, please wait...";
@@ -206,8 +211,9 @@ namespace FX_Generator
                 MessageBox.Show("Unable to save Effects Library!\nError: " + e.ToString());
                 File.Delete(filePath); //remove temp file
                 waitDlg.Close();
-                return;
+                return false;
             }
+            bool saved = false;
             if (File.Exists(filePath))
             {
                 FileInfo pdb = new FileInfo(filePath);
@@ -216,18 +222,23 @@ namespace FX_Generator
                 {
                     try
                     {
-                        File.Delete(path);
-                        File.Copy(filePath, path);
+                        if (File.Exists(path))
+                            File.Replace(filePath, path, null); //the original is replaced only once the new file is whole
+                        else
+                            File.Move(filePath, path);
+                        saved = true;
                         File.Delete(filePath);
                     }
-                    catch (IOException IOE)
+                    catch (Exception IOE)
                     {
                         Log.Error("Copy Error! : " + IOE.ToString());
                         MessageBox.Show("Copy Error! : " + IOE.ToString(), "Copy Error!", MessageBoxButtons.OK);
+                        File.Delete(filePath); //remove temp file
                     }
                 }
             }
             waitDlg.Close();
+            return saved;
         }
 
     }

@@ -86,7 +86,8 @@ namespace FX_Generator
 				
 				if (ToolFunctions.pathLibrary != null)
 				{
-					this.EffectsLibSafeSave(ToolFunctions.pathLibrary);
+					if (!this.EffectsLibSafeSave(ToolFunctions.pathLibrary))
+						return;
 
 					modifiedLibrary = false;
 					recentFiles.AddItem(ToolFunctions.pathLibrary);
@@ -106,7 +107,8 @@ namespace FX_Generator
 					if (response == DialogResult.OK)
 					{
 						ToolFunctions.pathLibrary = effectsLibraryFileDialog.FileName;
-						this.EffectsLibSafeSave(ToolFunctions.pathLibrary);
+						if (!this.EffectsLibSafeSave(ToolFunctions.pathLibrary))
+							return;
 						modifiedLibrary = false;
 						recentFiles.AddItem(ToolFunctions.pathLibrary);
 
@@ -130,7 +132,8 @@ namespace FX_Generator
 				if (response == DialogResult.OK)
 				{
 					ToolFunctions.pathLibrary = effectsLibraryFileDialog.FileName;
-					this.EffectsLibSafeSave(ToolFunctions.pathLibrary);
+					if (!this.EffectsLibSafeSave(ToolFunctions.pathLibrary))
+						return;
 					modifiedLibrary = false;
 
 					recentFiles.AddItem(ToolFunctions.pathLibrary);
@@ -1058,6 +1061,7 @@ namespace FX_Generator
 											Bitmap plotImage = (Bitmap) Image.FromFile(openImageDialog.FileName,true);
 											PlaneLayer plotLayer = (PlaneLayer) currentLayer;
 											this.PlotImage(auxShell,plotLayer,plotImage);
+											plotImage.Dispose();
 											physicalStructure_Viewer.PhysicalStructure_Draw();
 
 											// Undo / Redo
@@ -1275,15 +1279,18 @@ namespace FX_Generator
 					}
 
 					// Create an empty file
+					System.IO.FileStream fileStream = null;
 					try
 					{
-						System.IO.FileStream fileStream = new System.IO.FileStream(fileName,System.IO.FileMode.Create);
+						fileStream = new System.IO.FileStream(fileName,System.IO.FileMode.Create);
 						byte[] data = FX_Generator.Properties.Resources.empty_efx;
 						fileStream.Write(data,0,data.Length);
 						fileStream.Close();
 					}
 					catch(Exception exc)
 					{
+						if (fileStream != null)
+							fileStream.Close();
 						Log.ErrorFormat("An unexpected exception was caught creating the new .efx file! {0}", exc.ToString());
 						MessageBox.Show(string.Format("An unexpected exception was caught creating the new .efx file! {0}", exc.ToString()));
 						return;
@@ -1343,7 +1350,10 @@ namespace FX_Generator
 							proc.StartInfo.ErrorDialog = true;
 							proc.StartInfo.WindowStyle = ProcessWindowStyle.Minimized;
 							proc.Start();
-							proc.WaitForExit(60000);
+							bool converted = proc.WaitForExit(60000) && proc.ExitCode == 0;
+							proc.Dispose();
+							if (!converted)
+								MessageBox.Show("Unable to save " + fileName + "!", ToolFunctions.GetResourceMessage("MessageBox_Title"));
 						}
 						else
 						{

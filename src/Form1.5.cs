@@ -545,8 +545,15 @@ namespace FX_Generator
         public void LoadLayoutFile(string filename) 
         {
             FileStream fs = new FileStream(filename, FileMode.Open);
-            this.ultraDockManager1.LoadFromBinary(fs);
-            this.ultraToolbarsManager1.LoadFromBinary(fs);
+            try
+            {
+                this.ultraDockManager1.LoadFromBinary(fs);
+                this.ultraToolbarsManager1.LoadFromBinary(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             StateButtonTool sbTool;
             sbTool = (StateButtonTool)this.ultraToolbarsManager1.Tools["Show / Hide Effect Library Physical Structure"];
             if (sbTool != null)
@@ -578,7 +585,6 @@ namespace FX_Generator
             {
                 this.splitContainer1.Panel2Collapsed = !sbTool.Checked;
             }
-            fs.Close();
         }
 
         /// <summary>
@@ -588,9 +594,15 @@ namespace FX_Generator
         public void SaveLayoutFile(string filename)
         {
             FileStream fs = new FileStream(filename, FileMode.Create);
-            this.ultraDockManager1.SaveAsBinary(fs);
-            this.ultraToolbarsManager1.SaveAsBinary(fs, true);
-            fs.Close();
+            try
+            {
+                this.ultraDockManager1.SaveAsBinary(fs);
+                this.ultraToolbarsManager1.SaveAsBinary(fs, true);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>

@@ -634,7 +634,7 @@ namespace FX_Generator
 
         private void addPlaneLayerToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (!effectTreeStructure_Viewer.GetTemplateFlag())
+            if (!effectTreeStructure_Viewer.GetTemplateFlag() && effectTreeStructure_Viewer.currentShell != null)
             {
                 Shell oldShell = effectTreeStructure_Viewer.currentShell.CloneShell();
                 Layer selectedLayer = effectTreeStructure_Viewer.GetSelectedLayer();
@@ -676,7 +676,13 @@ namespace FX_Generator
                 excelLoadProcess.StartInfo.ErrorDialog = true;
                 excelLoadProcess.StartInfo.WindowStyle = ProcessWindowStyle.Minimized;
                 excelLoadProcess.Start();
-                excelLoadProcess.WaitForExit(60000);
+                bool converted = excelLoadProcess.WaitForExit(60000) && excelLoadProcess.ExitCode == 0;
+                excelLoadProcess.Dispose();
+                if (!converted)
+                {
+                    MessageBox.Show("Unable to convert " + filename + "!", ToolFunctions.GetResourceMessage("MessageBox_Title"));
+                    return;
+                }
                 filename = newEffectLibraryFile;
             }
             

@@ -123,9 +123,10 @@ namespace FX_Generator
 					}
 					
 					/* Creamos el fichero .efx */
+					FileStream fs = null;
 					try
 					{
-						FileStream fs = new FileStream(filename, FileMode.Create);
+						fs = new FileStream(filename, FileMode.Create);
 						byte[] emptyEffectManager = global::FX_Generator.Properties.Resources.empty_efx;
 						
 						fs.Write(emptyEffectManager, 0, emptyEffectManager.Length);
@@ -133,6 +134,8 @@ namespace FX_Generator
 					}
 					catch (Exception exc)
 					{
+						if (fs != null)
+							fs.Close();
 						this.Log.ErrorFormat("An unexpected exception was caught creating the new .efx file! {0}", exc.ToString());
 						System.Windows.Forms.MessageBox.Show(String.Format("An unexpected exception was caught creating the new .efx file! {0}", exc.ToString()));
 						return;
@@ -165,9 +168,15 @@ namespace FX_Generator
                         BinaryWriter bw = new BinaryWriter(outputFileStream);
 
 						// Obtenemos los datos de SCX template
-                        bw.Write(VSDComponents.SCXTemplate.content);
-                        bw.Flush();
-                        bw.Close();
+                        try
+                        {
+                            bw.Write(VSDComponents.SCXTemplate.content);
+                            bw.Flush();
+                        }
+                        finally
+                        {
+                            bw.Close();
+                        }
 						
                         FX_Generator_Components.DataGrid_Visual dataGrid_Visual = new FX_Generator_Components.DataGrid_Visual();									// Creamos un DataGrid_Visual auxiliar
                         Int32 hh = VSDSupport.General.ToInt32(eslf.hh_ultraTextEditor.Text);
@@ -198,7 +207,7 @@ namespace FX_Generator
                                 float pos_xy = (float)Math.Sqrt((modulus * modulus) + (module * module));
                                 
                                 int pan = (int)(Math.Atan2(module, modulus) * 180 / (float)Math.PI);
-                                int tilt = (int)(Math.Atan2(Math.Sqrt(shootingHeight * shootingHeight - pos_xy * pos_xy), pos_xy) * 180 / (float)Math.PI);
+                                int tilt = (int)(Math.Atan2(Math.Sqrt(Math.Max(0, shootingHeight * shootingHeight - pos_xy * pos_xy)), pos_xy) * 180 / (float)Math.PI);
 
                                 // Adecuamos los angulos al formato del VSD ( de -179 a 360)
                                 while (pan < 0)

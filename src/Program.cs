@@ -30,7 +30,8 @@ namespace FX_Generator
         [STAThread]
         static void Main()
         {
-            log4net.Config.BasicConfigurator.Configure();
+            if (!LogManager.GetRepository().Configured)
+                log4net.Config.BasicConfigurator.Configure();
             Log.Info("================================================================================");
             Log.Info("FX Generator (8.4.6)  Startup");
             Log.Info("================================================================================");

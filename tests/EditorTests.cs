@@ -103,6 +103,8 @@ namespace FXGenerator.Tests
             Harness.Run(() =>
             {
                 Editor ed = new Editor();
+                // with no effect open in the tree there is nothing to add a plane to
+                Harness.Get<ToolStripMenuItem>(ed.form, "addPlaneLayerToolStripMenuItem").PerformClick();
                 Shell s = ed.NewOpenedEffect();
                 ed.Menu(0, "addStarLayerToolStripMenuItem1");
                 foreach (string kind in new[] { "Shell", "Delay", "Repeat", "Behavior", "Sound", "FreehandStar", "Plane" })

@@ -148,6 +148,16 @@ namespace FXGenerator.Tests
                 string sheet = Path.Combine(folder, "sheet.efx");
                 Assert.Equal(new[] { "A-1", "B-2" }, Column(sheet, "REF"));
                 Assert.Equal(new[] { "", "125" }, Column(sheet, "CALIBER"));
+
+                // a sheet the converter cannot read opens no tab: a message instead
+                string bad = Path.Combine(folder, "bad.xls");
+                File.WriteAllText(bad, "not a sheet");
+                List<string> texts = new List<string>();
+                Harness.ChooseFile(bad);
+                Harness.Answer(DialogResult.OK, texts);
+                Harness.Click(form, "Open Effects Manager");
+                Assert.Contains("bad.xls", Assert.Single(texts));
+                Assert.Equal(2, Tabs(form).Tabs.Count);
             });
         }
 

@@ -38,7 +38,11 @@ namespace FX_Generator_Components
         public void DrawColorString()
         {
             colors_FlowLayoutPanel.SuspendLayout();
-            colors_FlowLayoutPanel.Controls.Clear();
+            colors_toolTip.RemoveAll();
+            while (colors_FlowLayoutPanel.Controls.Count > 0)
+            {
+                colors_FlowLayoutPanel.Controls[0].Dispose();
+            }
             if (colorString != null)
             {
                 for (int i = 0; i < colorString.Count; i++)
