@@ -154,23 +154,23 @@ namespace FX_Generator
 
 				if (response == DialogResult.OK)
 				{
-					EffectLibrary tempLibrarySaved = new EffectLibrary();
-					if(!tempLibrarySaved.Load(effectsLibraryFileDialog.FileName))
+					EffectLibrary importedLibrary = new EffectLibrary();
+					if(!importedLibrary.Load(effectsLibraryFileDialog.FileName))
 					{
 						MessageBox.Show(ToolFunctions.GetResourceMessage("MessageBox_EffectLibraryNotValid"));
 						return;
 					}
 					// Add Shells
-					for (int index = 0; index < tempLibrarySaved.ShellLibrary.GetShellCount(); index++)
+					for (int index = 0; index < importedLibrary.ShellLibrary.GetShellCount(); index++)
 					{
-						Shell newShell = tempLibrarySaved.ShellLibrary.GetShell(index);
+						Shell newShell = importedLibrary.ShellLibrary.GetShell(index);
 						newShell.Name = ShellFunctions.ChooseUniqueEffectName(this.effectsLibrary, newShell.Name);
 						this.effectsLibrary.ShellLibrary.AddShell(newShell);
 					}
 					// Add Particle Mixes
-					for(int index = 0; index < tempLibrarySaved.CustomParticleCount; index++)
+					for(int index = 0; index < importedLibrary.CustomParticleCount; index++)
 					{
-						CustomParticle newParticle = tempLibrarySaved.get_CustomParticles(index);
+						CustomParticle newParticle = importedLibrary.get_CustomParticles(index);
 						newParticle.name = ShellFunctions.ChooseUniqueParticleName(this.effectsLibrary, newParticle.name);
 						this.effectsLibrary.AddCustomParticle(newParticle);
 					}
@@ -302,9 +302,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Templates"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["Templates"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Templates"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["Templates"].Close(); }
 			}
 
 			#endregion 
@@ -337,9 +337,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["EffectLibrary"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["EffectLibrary"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["EffectLibrary"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["EffectLibrary"].Close(); }
 			}
 
 			// SHOW / HIDE OPENED EFFECTS
@@ -347,9 +347,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["OpenedEffects"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["OpenedEffects"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["OpenedEffects"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["OpenedEffects"].Close(); }
 			}
 
 			// SHOW / HIDE BASIC PARTICLES
@@ -357,9 +357,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["BasicParticles"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["BasicParticles"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["BasicParticles"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["BasicParticles"].Close(); }
 			}
 
 			// SHOW / HIDE COMPONENTS
@@ -367,9 +367,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Components"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["Components"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Components"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["Components"].Close(); }
 			}
 
 			// SHOW / HIDE TREE STRUCTURE
@@ -377,9 +377,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["TreeStructure"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["TreeStructure"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["TreeStructure"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["TreeStructure"].Close(); }
 			}
 
 			// SHOW / HIDE COLORS
@@ -398,9 +398,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Properties"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["Properties"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["Properties"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["Properties"].Close(); }
 			}
 
 			// SHOW / HIDE EFFECTS MANAGER
@@ -408,9 +408,9 @@ namespace FX_Generator
 			{
 				StateButtonTool stateButton = (StateButtonTool) e.Tool;
 				if (stateButton.Checked == true)
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["EffectManager"]).Show(); }
+				{ this.ultraDockManager1.ControlPanes["EffectManager"].Show(); }
 				else
-				{ ((DockablePaneBase)this.ultraDockManager1.ControlPanes["EffectManager"]).Close(); }
+				{ this.ultraDockManager1.ControlPanes["EffectManager"].Close(); }
 			}
 
 			// NEW EFFECT
@@ -1222,7 +1222,7 @@ namespace FX_Generator
 					if (response == DialogResult.Yes)
 					{	
 						CustomParticle selectedParticleMix = this.effectsLibrary.get_CustomParticles(itemsSelected[0]);
-						PropertyGridItem selectedProperty = this.miscProperties_Viewer.Properties.propertyGrid.Selected;; 
+						PropertyGridItem selectedProperty = this.miscProperties_Viewer.Properties.propertyGrid.Selected; 
 
 						if ((selectedProperty.Tag != null) && (((string) selectedProperty.Tag).StartsWith("particleMix." + itemsSelected[0] + ".")))
 						{
@@ -1385,7 +1385,7 @@ namespace FX_Generator
 					DataGrid_Visual currentTab = (DataGrid_Visual) this.EffectManager.SelectedTab.TabPage.Controls[0];
 					currentTab.AddNewRow(new object[currentTab.GetColumnCount()]);
 					currentTab.UpdateDataGrid();
-					currentTab.SetVisibleRow((-1));
+					currentTab.SetVisibleRow(-1);
 				}
 			}
 
@@ -1463,7 +1463,7 @@ namespace FX_Generator
 
 						currentTab.AddNewRow(data);
 						currentTab.UpdateDataGrid();
-						currentTab.SetVisibleRow((-1));
+						currentTab.SetVisibleRow(-1);
 					}
 				}
 			}
@@ -1538,8 +1538,8 @@ namespace FX_Generator
 
 					if (totalLoaded > 0)
 					{
-						string effectName    = LicenseValidator.Utilities.GetFilenameNoExtension(ToolFunctions.pathLibrary);
-						string outputPath    = Environment.GetEnvironmentVariable("APPDATA") + "\\ShowDirector\\" + effectName + ".eft";
+						string libraryName   = LicenseValidator.Utilities.GetFilenameNoExtension(ToolFunctions.pathLibrary);
+						string outputPath    = Environment.GetEnvironmentVariable("APPDATA") + "\\ShowDirector\\" + libraryName + ".eft";
 						StreamWriter outFile = null;
 
 						try
