@@ -467,7 +467,7 @@ namespace FX_Generator
             this.templatePhysicalStructure_Viewer.Name = "templatePhysicalStructure_Viewer";
             this.templatePhysicalStructure_Viewer.Size = new System.Drawing.Size(256, 294);
             this.templatePhysicalStructure_Viewer.TabIndex = 0;
-            this.templatePhysicalStructure_Viewer.Load += new System.EventHandler(this.physicalStructure_Viewer1_Load);
+            this.templatePhysicalStructure_Viewer.Load += new System.EventHandler(this.templatePhysicalStructure_Viewer_Load);
             // 
             // templateEffectComponents_Container
             // 
@@ -492,7 +492,7 @@ namespace FX_Generator
             this.EffectLibrary.Name = "EffectLibrary";
             this.EffectLibrary.Size = new System.Drawing.Size(999, 189);
             this.EffectLibrary.TabIndex = 14;
-            this.EffectLibrary.Paint += new System.Windows.Forms.PaintEventHandler(this.panel2_Paint);
+            this.EffectLibrary.Paint += new System.Windows.Forms.PaintEventHandler(this.EffectLibrary_Paint);
             // 
             // splitContainer4
             // 
@@ -735,7 +735,7 @@ namespace FX_Generator
             this.addShellLayerToolStripMenuItem1.Name = "addShellLayerToolStripMenuItem1";
             this.addShellLayerToolStripMenuItem1.Size = new System.Drawing.Size(210, 22);
             this.addShellLayerToolStripMenuItem1.Text = "Add Shell Layer";
-            this.addShellLayerToolStripMenuItem1.Click += new System.EventHandler(this.addShellLayerToolStripMenuItem_Click);
+            this.addShellLayerToolStripMenuItem1.Click += new System.EventHandler(this.addShellLayerToolStripMenuItem1_Click);
             // 
             // addDelayLayerToolStripMenuItem
             // 
@@ -1677,7 +1677,7 @@ namespace FX_Generator
             this.addShellLayerToolStripMenuItem.Name = "addShellLayerToolStripMenuItem";
             this.addShellLayerToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
             this.addShellLayerToolStripMenuItem.Text = "Add Shell Layer";
-            this.addShellLayerToolStripMenuItem.Click += new System.EventHandler(this.addShellLayerToolStripMenuItem1_Click);
+            this.addShellLayerToolStripMenuItem.Click += new System.EventHandler(this.addShellLayerToolStripMenuItem_Click);
             // 
             // webBrowser1
             // 

@@ -26,10 +26,10 @@ namespace FX_Generator
                     EffectTab_Container ec = ((EffectTab_Container)this.OpenedEffects.Tabs[i].TabPage.Controls[effectName]);
                     if (ec.libraryEffect == libraryEffect)
                     {
-                        List<int> shellState = ToolFunctions.activeShell.GetColorString();
+                        List<int> savedColorString = ToolFunctions.activeShell.GetColorString();
                         ToolFunctions.activeShell.SetColorString(ToolFunctions.colorPanel.colorString);
                         tabList[i].RefreshEffect();
-                        ToolFunctions.activeShell.SetColorString(shellState);
+                        ToolFunctions.activeShell.SetColorString(savedColorString);
 
                         if (state)
                         {
@@ -71,7 +71,7 @@ namespace FX_Generator
         {            
             switch (layer.type)
             {
-                case 9:
+                case LAYER_TYPE.PLANE:
                     PlaneLayer pl = (PlaneLayer)layer;
                     for (int j = 0; j < pl.particles.Count; j++)
                     {
@@ -81,17 +81,17 @@ namespace FX_Generator
                         }
                     }
                     break;
-                case 8:
-                    SphereLayer pm = (SphereLayer)layer;
-                    for (int j = 0; j < pm.particles.Count; j++)
+                case LAYER_TYPE.SPHERE:
+                    SphereLayer sphereLayer = (SphereLayer)layer;
+                    for (int j = 0; j < sphereLayer.particles.Count; j++)
                     {
-                        if (pm.particles[j].particleName.ToLower().Equals(oldName.ToLower()))
+                        if (sphereLayer.particles[j].particleName.ToLower().Equals(oldName.ToLower()))
                         {
-                            pm.particles[j].particleName = newName;
+                            sphereLayer.particles[j].particleName = newName;
                         }
                     }
                     break;
-                case 1:
+                case LAYER_TYPE.STAR:
                     StarLayer sl = (StarLayer)layer;
                     if (sl.particleName.ToLower().Equals(oldName.ToLower()))
                     {
@@ -169,16 +169,16 @@ namespace FX_Generator
 
         public void UndoRedoOperation(UndoRedoType type)
         {
-            object[] types = null;
+            object[] libraryState = null;
 
             if (type == UndoRedoType.Redo)
-                types = stack.Redo();
+                libraryState = stack.Redo();
             else if (type == UndoRedoType.Undo)
-                types = stack.Undo();            
-            if (types != null)
+                libraryState = stack.Undo();            
+            if (libraryState != null)
             {
-                string name = (string)types[0];
-                Shell shellDone = (Shell)types[1];
+                string name = (string)libraryState[0];
+                Shell shellDone = (Shell)libraryState[1];
 
                 Shell shell;
 
@@ -200,8 +200,8 @@ namespace FX_Generator
                     }
                     this.libraryEffects_Container.ShowListOfEffects();                    
                 }
-                name = (string)types[2];
-                shellDone = (Shell)types[3];
+                name = (string)libraryState[2];
+                shellDone = (Shell)libraryState[3];
                 if (name != null)
                 {
                     shell = this.templateLibrary.ShellLibrary.GetShell(name);
@@ -221,8 +221,8 @@ namespace FX_Generator
                     this.templateEffects_Container.ShowListOfEffects();                    
                 }
 
-                string particleMixUndo = (string)types[4];
-                CustomParticle particleMixBefore = (CustomParticle)types[5];
+                string particleMixUndo = (string)libraryState[4];
+                CustomParticle particleMixBefore = (CustomParticle)libraryState[5];
                 if (particleMixUndo != null)
                 {
                 
@@ -242,8 +242,8 @@ namespace FX_Generator
                     }
                     this.miscComponents.ShowParticleMixes();
                 }
-                particleMixUndo = (string)types[6];
-                particleMixBefore = (CustomParticle)types[7];
+                particleMixUndo = (string)libraryState[6];
+                particleMixBefore = (CustomParticle)libraryState[7];
                 if (particleMixUndo != null)
                 {
                     CustomParticle particleMixUndone = templateLibrary.get_CustomParticles(particleMixUndo);
@@ -303,7 +303,7 @@ namespace FX_Generator
             AddLayerToTreeStructure(new StarLayer());
         }
 
-        private void addShellLayerToolStripMenuItem_Click(object sender, EventArgs e)
+        private void addShellLayerToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             if (ToolFunctions.effectLibrary.ShellLibrary.GetShellCount() > 0)
             {
@@ -474,7 +474,7 @@ namespace FX_Generator
             }
         }
 
-        private void addShellLayerToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void addShellLayerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (!effectTreeStructure_Viewer.GetTemplateFlag() && effectTreeStructure_Viewer.currentShell != null)
             {
@@ -562,7 +562,7 @@ namespace FX_Generator
                     Shell oldShell = effectTreeStructure_Viewer.currentShell.CloneShell();
                     Layer clone1 = effectTreeStructure_Viewer.currentShell.CopyLayer(selectedLayer.ID);
                     Layer clone2 = effectTreeStructure_Viewer.currentShell.CopyLayer(selectedLayer.ID);
-                    if (selectedLayer.type == 8)
+                    if (selectedLayer.type == LAYER_TYPE.SPHERE)
                     {
                         ((SphereLayer)clone1).particles.Clear();
                         ((SphereLayer)clone2).particles.Clear();
@@ -600,8 +600,8 @@ namespace FX_Generator
             float prob = particleSize+2;
             float planeHProb = prob / planeLayer.planeSizeWidth;
             float planeVProb = prob / planeLayer.planeSizeHeight;
-            int maxWidthPoints = (int)((1) / planeHProb);
-            int maxHeightPoints = (int)( (1)/ planeVProb);            
+            int maxWidthPoints = (int)(1 / planeHProb);
+            int maxHeightPoints = (int)(1 / planeVProb);            
 
             planeLayer.particles.Clear();
             for (int i = 0; i < maxWidthPoints; i++)

@@ -157,7 +157,7 @@ namespace FX_Generator
             VSDSupport.Layer layer = this.effectTreeStructure_Viewer.GetSelectedLayer();
 			if (layer != null && layer.ID != 0)
 			{
-                if (layer.type == 8 || layer.type == 9)
+                if (layer.type == VSDSupport.LAYER_TYPE.SPHERE || layer.type == VSDSupport.LAYER_TYPE.PLANE)
                 {
                     ExportSCXLayerForm eslf = new ExportSCXLayerForm();
                     if (eslf.ShowDialog() == DialogResult.OK)
@@ -193,7 +193,7 @@ namespace FX_Generator
                         dataGrid_Visual.OpenDatabase(destinationFilename, "Events");                                    // Cargamos la nueva DB desde el disco y fijamos la tabla de Events (primera que crea el sistema)
 
                         // Planos
-                        if (layer.type == 9)
+                        if (layer.type == VSDSupport.LAYER_TYPE.PLANE)
                         {
                             VSDSupport.PlaneLayer planeLayer = (VSDSupport.PlaneLayer)layer;
                             List<VSDSupport.LayerParticle> particles = planeLayer.particles;
@@ -243,7 +243,7 @@ namespace FX_Generator
                         }
                         else
                         // Esfera
-                        if (layer.type == 8)
+                        if (layer.type == VSDSupport.LAYER_TYPE.SPHERE)
                         {
                             VSDSupport.SphereLayer sphereLayer = (VSDSupport.SphereLayer)layer;
                             List<VSDSupport.LayerParticle> particles = sphereLayer.particles;

@@ -112,7 +112,7 @@ namespace FX_Generator
                 }
             }
         }
-        private void panel2_Paint(object sender, PaintEventArgs e)
+        private void EffectLibrary_Paint(object sender, PaintEventArgs e)
         {
 
         }
@@ -123,7 +123,7 @@ namespace FX_Generator
 
         bool ShowSnapshots(EffectLibrary library)
         {
-            bool flag = false;
+            bool snapshotCreated = false;
             // Show a progress bar form
             Form progressForm = Messages.CreateProgressMessageForm(ToolFunctions.GetResourceMessage("MessageBox_ComputingSnapshots"), ToolFunctions.GetResourceMessage("MessageBox_FXGenerator"));
             progressForm.Show();
@@ -139,10 +139,8 @@ namespace FX_Generator
                 for (int i = 0; i < library.ShellLibrary.GetShellCount(); i++)
                 {
                     Shell shell = library.ShellLibrary.GetShell(i);
-                    float randTime = 0.0f;
-                    randTime = -1000.0f;
-                    shell.SetSnapshot(snapshotManager.CreateBitmapFromEffect(shell.Name, randTime));
-                    flag = true;
+                    shell.SetSnapshot(snapshotManager.CreateBitmapFromEffect(shell.Name, -1000.0f));
+                    snapshotCreated = true;
                     Messages.SetProgressBarValue(i * 100 / library.ShellLibrary.GetShellCount(), progressForm);
                     progressForm.Refresh();
 
@@ -158,7 +156,7 @@ namespace FX_Generator
                 // Cleanup the snapshot manager's resources
                 snapshotManager.Deinitialize();
             }
-            return flag;
+            return snapshotCreated;
         }
 
         //*****************************************************************
@@ -166,19 +164,19 @@ namespace FX_Generator
         //*****************************************************************
 
 
-        bool RefreshEffectLibrarySnapshots(EffectLibrary library, bool msgFlag)
+        bool RefreshEffectLibrarySnapshots(EffectLibrary library, bool showWaitDialog)
         {
-            bool flag = false;
+            bool snapshotsCreated = false;
             WaitDlg waitDlg = new WaitDlg();
             waitDlg.DisplayText = ToolFunctions.GetResourceMessage("MessageBox_ComputingSnapshots");
-            if (msgFlag == true)
+            if (showWaitDialog == true)
             {
                 waitDlg.Show();
                 waitDlg.Update();
             }
             try
             {
-                flag = ShowSnapshots(library);
+                snapshotsCreated = ShowSnapshots(library);
             }
             catch (Exception exc)
             {
@@ -189,7 +187,7 @@ namespace FX_Generator
             {
                 waitDlg.Close();
             }
-            return flag;
+            return snapshotsCreated;
         }
         private bool EffectsLibSafeSave(String path)
         {
@@ -216,9 +214,7 @@ namespace FX_Generator
             bool saved = false;
             if (File.Exists(filePath))
             {
-                FileInfo pdb = new FileInfo(filePath);
-                long FileSize = pdb.Length;
-                if (FileSize > 0)
+                if (new FileInfo(filePath).Length > 0)
                 {
                     try
                     {

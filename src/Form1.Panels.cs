@@ -102,8 +102,8 @@ namespace FX_Generator
             PopupMenuTool opened = (PopupMenuTool)this.ultraToolbarsManager1.Tools["Recent Libraries"];
 
             //First remove all of them
-            int scroll = opened.Tools.Count;
-            for (int i = 0; i < scroll; i++)
+            int toolCount = opened.Tools.Count;
+            for (int i = 0; i < toolCount; i++)
             {
                 String key = opened.Tools[0].Key;
                 this.ultraToolbarsManager1.Tools.Remove(this.ultraToolbarsManager1.Tools[key]);
@@ -336,10 +336,10 @@ namespace FX_Generator
             tabPage.Name = effectName;
             tabPage.Dock = DockStyle.Fill;
             tabPage.Size = new System.Drawing.Size(400, 300);
-            ((EffectTab_Container)tabPage).treeStructure = this.effectTreeStructure_Viewer;
-            ((EffectTab_Container)tabPage).physicalStructure_Viewer.refreshEffect = new Component_Delegates.PropertyChangeDelegate(RefreshEffect_Delegate);
-            ((EffectTab_Container)tabPage).physicalStructure_Viewer.miscProperties = this.miscProperties_Viewer;
-            ((EffectTab_Container)tabPage).ShowEffect(effectName, templateLibrary);
+            tabPage.treeStructure = this.effectTreeStructure_Viewer;
+            tabPage.physicalStructure_Viewer.refreshEffect = new Component_Delegates.PropertyChangeDelegate(RefreshEffect_Delegate);
+            tabPage.physicalStructure_Viewer.miscProperties = this.miscProperties_Viewer;
+            tabPage.ShowEffect(effectName, templateLibrary);
 
             UltraTab mainTab = this.OpenedEffects.Tabs.Add("templates." + effectName, effectName);
             mainTab.TabPage.ContextMenuStrip = new ContextMenuStrip();
@@ -380,10 +380,10 @@ namespace FX_Generator
             tabPage.Name = effectName;
             tabPage.Dock = DockStyle.Fill;
             tabPage.Size = new System.Drawing.Size(400, 300);
-            ((EffectTab_Container)tabPage).treeStructure = this.effectTreeStructure_Viewer;
-            ((EffectTab_Container)tabPage).physicalStructure_Viewer.refreshEffect = new Component_Delegates.PropertyChangeDelegate(RefreshEffect_Delegate);
-            ((EffectTab_Container)tabPage).physicalStructure_Viewer.miscProperties = this.miscProperties_Viewer;
-            ((EffectTab_Container)tabPage).ShowEffect(effectName, effectsLibrary);
+            tabPage.treeStructure = this.effectTreeStructure_Viewer;
+            tabPage.physicalStructure_Viewer.refreshEffect = new Component_Delegates.PropertyChangeDelegate(RefreshEffect_Delegate);
+            tabPage.physicalStructure_Viewer.miscProperties = this.miscProperties_Viewer;
+            tabPage.ShowEffect(effectName, effectsLibrary);
 
             tabList.Add(tabPage); // to deal with duplicate effects in templates and library
 
@@ -434,7 +434,7 @@ namespace FX_Generator
         /// </summary>
         /// <param name="sender">Not used</param>
         /// <param name="e">Not used</param>
-        private void physicalStructure_Viewer1_Load(object sender, EventArgs e)
+        private void templatePhysicalStructure_Viewer_Load(object sender, EventArgs e)
         {
 
         }
