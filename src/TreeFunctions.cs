@@ -46,31 +46,31 @@ namespace FX_Generator
                 UltraTreeNode child = treeNode.Nodes.Add(currentLayer.ID.ToString(), currentLayer.name);
                 switch(currentLayer.type)
                 {
-                    case LAYER_TYPE.EFFECT_LAYER:
+                    case LAYER_TYPE.BEHAVIOR:
                         child.Override.NodeAppearance.Image = 0;
                         break;
 
-                    case LAYER_TYPE.IMAGE_LAYER:
+                    case LAYER_TYPE.DELAY:
                         child.Override.NodeAppearance.Image = 1;
                         break;
 
-                    case LAYER_TYPE.LIGHT_LAYER:
+                    case LAYER_TYPE.PLANE:
                         child.Override.NodeAppearance.Image = 2;
                         break;
 
-                    case LAYER_TYPE.PARTICLE_LAYER:
+                    case LAYER_TYPE.REPEAT:
                         child.Override.NodeAppearance.Image = 3;
                         break;
 
-                    case LAYER_TYPE.PIXEL_BAR_LAYER:
+                    case LAYER_TYPE.SHELL:
                         child.Override.NodeAppearance.Image = 4;
                         break;
 
-                    case LAYER_TYPE.TEXT_LAYER:
+                    case LAYER_TYPE.SOUND:
                         child.Override.NodeAppearance.Image = 5;
                         break;
 
-                    case LAYER_TYPE.MESH_3D_LAYER:
+                    case LAYER_TYPE.STAR:
                         child.Override.NodeAppearance.Image = 6;
                         break;
                 }

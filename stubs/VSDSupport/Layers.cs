@@ -8,7 +8,7 @@ using System.Reflection;
 namespace VSDSupport
 {
     /// <summary>
-    /// Layer type codes stored in Layer.type, plus the aliases TreeFunctions uses to pick the tree icon.
+    /// Layer type codes stored in Layer.type.
     /// </summary>
     public static class LAYER_TYPE
     {
@@ -22,15 +22,6 @@ namespace VSDSupport
         public const int PHYSICAL_ELEMENT = 7;
         public const int SPHERE = 8;
         public const int PLANE = 9;
-
-        // Tree icon aliases (imageList order: 0 Behavior, 1 Delay, 2 PatternShell, 3 Repeat, 4 Shell, 5 Sound, 6 Star).
-        public const int EFFECT_LAYER = BEHAVIOR;
-        public const int IMAGE_LAYER = DELAY;
-        public const int LIGHT_LAYER = PLANE;
-        public const int PARTICLE_LAYER = REPEAT;
-        public const int PIXEL_BAR_LAYER = SHELL;
-        public const int TEXT_LAYER = SOUND;
-        public const int MESH_3D_LAYER = STAR;
     }
 
     /// <summary>
