@@ -202,11 +202,11 @@ namespace FX_Generator
                             {
                                 VSDSupport.LayerParticle particle = particles[i];
                                 
-                                float modulus = (float)(particle.x * patternWidth);
-                                float module = (float)(particle.y * patternHeight);
-                                float pos_xy = (float)Math.Sqrt((modulus * modulus) + (module * module));
+                                float offsetX = particle.x * patternWidth;
+                                float offsetY = particle.y * patternHeight;
+                                float pos_xy = (float)Math.Sqrt((offsetX * offsetX) + (offsetY * offsetY));
                                 
-                                int pan = (int)(Math.Atan2(module, modulus) * 180 / (float)Math.PI);
+                                int pan = (int)(Math.Atan2(offsetY, offsetX) * 180 / (float)Math.PI);
                                 int tilt = (int)(Math.Atan2(Math.Sqrt(Math.Max(0, shootingHeight * shootingHeight - pos_xy * pos_xy)), pos_xy) * 180 / (float)Math.PI);
 
                                 // Adecuamos los angulos al formato del VSD ( de -179 a 360)
@@ -253,8 +253,8 @@ namespace FX_Generator
                                 VSDSupport.LayerParticle particle = particles[i];
                                 
                                 int pan = (int)(Math.Atan2(particle.z, particle.x) * 180 / (float)Math.PI);
-                                float modulus_modulus = (float)Math.Sqrt((particle.x * particle.x) + (particle.z * particle.z));
-                                int tilt = (int)(Math.Atan2(particle.y, modulus_modulus) * 180 / (float)Math.PI);
+                                float horizontalDistance = (float)Math.Sqrt((particle.x * particle.x) + (particle.z * particle.z));
+                                int tilt = (int)(Math.Atan2(particle.y, horizontalDistance) * 180 / (float)Math.PI);
                                 
                                 // Adecuamos los angulos al formato del VSD ( de -179 a 360)
                                 while (pan < 0)

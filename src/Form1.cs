@@ -151,13 +151,13 @@ namespace FX_Generator
 				MessageBox.Show("Form1: " + e.StackTrace);
 			}
 
-			VisualConfigFile f = new VisualConfigFile();
-			String ff = Environment.GetEnvironmentVariable("APPDATA") + "\\ShowDirector";
-			f.Load(ff + "\\visual.cfg");
+			VisualConfigFile visualConfig = new VisualConfigFile();
+			String configDir = Environment.GetEnvironmentVariable("APPDATA") + "\\ShowDirector";
+			visualConfig.Load(configDir + "\\visual.cfg");
 
 			ToolFunctions.messages = new SDLocalization.MsgTexts();
 			ToolFunctions.messages.messageFileName = "FXGeneratorMessages";
-			ToolFunctions.messages.language(f.GetValue("language"));
+			ToolFunctions.messages.language(visualConfig.GetValue("language"));
 			ToolFunctions.icons = new SDLocalization.IconSet();
 			ToolFunctions.icons.CurrentIconSet = "FXGenerator";
 			ToolFunctions.colorPanel = new ColorPanel();
@@ -271,8 +271,7 @@ namespace FX_Generator
 		private void SetToolbarMessage(string toolbarName, string path, string msg)
 		{
 			UltraToolbar ultraToolbar = ultraToolbarsManager1.Toolbars[toolbarName];
-			String p = path;
-			String[] toolPath = p.Split(new String[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+			String[] toolPath = path.Split(new String[] { "." }, StringSplitOptions.RemoveEmptyEntries);
 			if (toolPath != null && toolPath.Length > 0)
 			{
 				ToolsCollection toolsCollection = ultraToolbar.Tools;
@@ -295,8 +294,7 @@ namespace FX_Generator
 		private void SetToolbarIcon(string toolbarName, string path, Bitmap bmp)
 		{
 			UltraToolbar ultraToolbar = ultraToolbarsManager1.Toolbars[toolbarName];
-			String p = path;
-			String[] toolPath = p.Split(new String[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+			String[] toolPath = path.Split(new String[] { "." }, StringSplitOptions.RemoveEmptyEntries);
 			if (toolPath != null && toolPath.Length > 0)
 			{
 				ToolsCollection toolsCollection = ultraToolbar.Tools;
@@ -322,8 +320,7 @@ namespace FX_Generator
 		private void SetToolCheckState(string toolbarName, string path, bool state)
 		{
 			UltraToolbar ultraToolbar = ultraToolbarsManager1.Toolbars[toolbarName];
-			String p = path;
-			String[] toolPath = p.Split(new String[] { "." }, StringSplitOptions.RemoveEmptyEntries);
+			String[] toolPath = path.Split(new String[] { "." }, StringSplitOptions.RemoveEmptyEntries);
 			if (toolPath != null && toolPath.Length > 0)
 			{
 				ToolsCollection toolsCollection = ultraToolbar.Tools;

@@ -70,8 +70,8 @@ namespace FX_Generator
             if(index != 0)
             {
                 index--;
-                UndoRedoRecord effect = (UndoRedoRecord)effectLibrary[index];
-                UndoRedoRecord template = (UndoRedoRecord)templateLibrary[index];
+                UndoRedoRecord effect = effectLibrary[index];
+                UndoRedoRecord template = templateLibrary[index];
 
                 return new object[]
                 {
@@ -96,8 +96,8 @@ namespace FX_Generator
         {
             if(index != effectLibrary.Count)
             {
-                UndoRedoRecord effect = (UndoRedoRecord)effectLibrary[index];
-                UndoRedoRecord template = (UndoRedoRecord)templateLibrary[index];
+                UndoRedoRecord effect = effectLibrary[index];
+                UndoRedoRecord template = templateLibrary[index];
 
                 index++;
                 return new object[]
