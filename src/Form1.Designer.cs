@@ -9,7 +9,7 @@ namespace FX_Generator
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             Infragistics.Win.UltraWinToolbars.OptionSet optionSet1 = new Infragistics.Win.UltraWinToolbars.OptionSet("activatedTool");
-            Infragistics.Win.UltraWinToolbars.UltraToolbar _Form1_Toolbars_Dock_Area_Left_Toolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Main Menu");
+            Infragistics.Win.UltraWinToolbars.UltraToolbar MainMenu_Toolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar("Main Menu");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool File = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("File");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool Edit = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("Edit");
             Infragistics.Win.UltraWinToolbars.PopupMenuTool Effects = new Infragistics.Win.UltraWinToolbars.PopupMenuTool("Effects");
@@ -264,10 +264,10 @@ namespace FX_Generator
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane_Bottom = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.DockedBottom, new System.Guid("6cd0a38f-d5a0-47ff-9a31-67d078681e61"));
             Infragistics.Win.UltraWinDock.DockableGroupPane EffectsDock = new Infragistics.Win.UltraWinDock.DockableGroupPane(new System.Guid("f29c73b6-61b1-4479-a2d0-be9a77237a69"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("6cd0a38f-d5a0-47ff-9a31-67d078681e61"), -1);
             Infragistics.Win.UltraWinDock.DockableGroupPane dockableGroupPane2 = new Infragistics.Win.UltraWinDock.DockableGroupPane(new System.Guid("3966562e-2582-406c-8387-44ce3e9908db"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("f29c73b6-61b1-4479-a2d0-be9a77237a69"), -1);
-            Infragistics.Win.UltraWinDock.DockableControlPane TemplatesDock = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("f290d52f-5c11-47cd-963a-178b7f0ad7cf"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("3966562e-2582-406c-8387-44ce3e9908db"), -1);
-            Infragistics.Win.UltraWinDock.DockableControlPane EffectLibraryDock = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("f5e368d7-14ad-4136-963f-67f4e095bcac"), new System.Guid("a956864d-6836-455e-978c-4220cd8ac8f3"), -1, new System.Guid("3966562e-2582-406c-8387-44ce3e9908db"), 2);
-            Infragistics.Win.UltraWinDock.DockableControlPane Opened_Effects_Dock = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("7ec39209-35de-4cfe-833d-d3df301e2403"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("3966562e-2582-406c-8387-44ce3e9908db"), -1);
-            Infragistics.Win.UltraWinDock.DockableControlPane Effect_Manager_Dock = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("3fbf3dd7-291e-4876-b3ef-b08a6fe15222"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("6cd0a38f-d5a0-47ff-9a31-67d078681e61"), -1);
+            Infragistics.Win.UltraWinDock.DockableControlPane BasicParticles_Pane = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("f290d52f-5c11-47cd-963a-178b7f0ad7cf"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("3966562e-2582-406c-8387-44ce3e9908db"), -1);
+            Infragistics.Win.UltraWinDock.DockableControlPane Components_Pane = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("f5e368d7-14ad-4136-963f-67f4e095bcac"), new System.Guid("a956864d-6836-455e-978c-4220cd8ac8f3"), -1, new System.Guid("3966562e-2582-406c-8387-44ce3e9908db"), 2);
+            Infragistics.Win.UltraWinDock.DockableControlPane TreeStructure_Pane = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("7ec39209-35de-4cfe-833d-d3df301e2403"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("3966562e-2582-406c-8387-44ce3e9908db"), -1);
+            Infragistics.Win.UltraWinDock.DockableControlPane Properties_Pane = new Infragistics.Win.UltraWinDock.DockableControlPane(new System.Guid("3fbf3dd7-291e-4876-b3ef-b08a6fe15222"), new System.Guid("00000000-0000-0000-0000-000000000000"), -1, new System.Guid("6cd0a38f-d5a0-47ff-9a31-67d078681e61"), -1);
             Infragistics.Win.UltraWinDock.DockAreaPane dockAreaPane_Floating2 = new Infragistics.Win.UltraWinDock.DockAreaPane(Infragistics.Win.UltraWinDock.DockedLocation.Floating, new System.Guid("a956864d-6836-455e-978c-4220cd8ac8f3"));
             this.webBrowser1 = new System.Windows.Forms.WebBrowser();
             this.Templates = new System.Windows.Forms.Panel();
@@ -845,11 +845,11 @@ namespace FX_Generator
             this.ultraToolbarsManager1.DockWithinContainer = this;
             optionSet1.AllowAllUp = false;
             this.ultraToolbarsManager1.OptionSets.Add(optionSet1);
-            _Form1_Toolbars_Dock_Area_Left_Toolbar.DockedColumn = 0;
-            _Form1_Toolbars_Dock_Area_Left_Toolbar.DockedRow = 0;
-            _Form1_Toolbars_Dock_Area_Left_Toolbar.IsMainMenuBar = true;
-            _Form1_Toolbars_Dock_Area_Left_Toolbar.Text = "Main Menu";
-            _Form1_Toolbars_Dock_Area_Left_Toolbar.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            MainMenu_Toolbar.DockedColumn = 0;
+            MainMenu_Toolbar.DockedRow = 0;
+            MainMenu_Toolbar.IsMainMenuBar = true;
+            MainMenu_Toolbar.Text = "Main Menu";
+            MainMenu_Toolbar.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
             File,
             Edit,
             Effects,
@@ -927,7 +927,7 @@ namespace FX_Generator
             Button_MovePlane,
             Button_ColorsPanel});
             this.ultraToolbarsManager1.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
-            _Form1_Toolbars_Dock_Area_Left_Toolbar,
+            MainMenu_Toolbar,
             Tools});
             Button_Delete.SharedProps.Caption = "ButtonTool2";
             Button_Cut_Components.SharedProps.Caption = "Cut";
@@ -1433,38 +1433,38 @@ namespace FX_Generator
             dockAreaPane_Bottom.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.VerticalSplit;
             dockAreaPane_Bottom.DockedBefore = new System.Guid("a956864d-6836-455e-978c-4220cd8ac8f3");
             dockableGroupPane2.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.TabGroup;
-            TemplatesDock.Control = this.BasicParticles;
-            TemplatesDock.Key = "BasicParticles";
-            TemplatesDock.OriginalControlBounds = new System.Drawing.Rectangle(73, 349, 221, 143);
-            TemplatesDock.Size = new System.Drawing.Size(605, 308);
-            TemplatesDock.Text = "Basic Particles";
-            EffectLibraryDock.Control = this.Panel_Components;
-            EffectLibraryDock.Key = "Components";
-            EffectLibraryDock.OriginalControlBounds = new System.Drawing.Rectangle(409, 358, 245, 162);
-            EffectLibraryDock.Size = new System.Drawing.Size(605, 308);
-            EffectLibraryDock.Text = "Components";
-            Opened_Effects_Dock.Control = this.PanelTree;
-            Opened_Effects_Dock.Key = "TreeStructure";
-            Opened_Effects_Dock.OriginalControlBounds = new System.Drawing.Rectangle(117, 371, 243, 126);
-            Opened_Effects_Dock.Size = new System.Drawing.Size(605, 308);
-            Opened_Effects_Dock.Text = "Tree Structure";
+            BasicParticles_Pane.Control = this.BasicParticles;
+            BasicParticles_Pane.Key = "BasicParticles";
+            BasicParticles_Pane.OriginalControlBounds = new System.Drawing.Rectangle(73, 349, 221, 143);
+            BasicParticles_Pane.Size = new System.Drawing.Size(605, 308);
+            BasicParticles_Pane.Text = "Basic Particles";
+            Components_Pane.Control = this.Panel_Components;
+            Components_Pane.Key = "Components";
+            Components_Pane.OriginalControlBounds = new System.Drawing.Rectangle(409, 358, 245, 162);
+            Components_Pane.Size = new System.Drawing.Size(605, 308);
+            Components_Pane.Text = "Components";
+            TreeStructure_Pane.Control = this.PanelTree;
+            TreeStructure_Pane.Key = "TreeStructure";
+            TreeStructure_Pane.OriginalControlBounds = new System.Drawing.Rectangle(117, 371, 243, 126);
+            TreeStructure_Pane.Size = new System.Drawing.Size(605, 308);
+            TreeStructure_Pane.Text = "Tree Structure";
             dockableGroupPane2.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
-            TemplatesDock,
-            EffectLibraryDock,
-            Opened_Effects_Dock});
+            BasicParticles_Pane,
+            Components_Pane,
+            TreeStructure_Pane});
             dockableGroupPane2.SelectedTabIndex = 1;
             dockableGroupPane2.Size = new System.Drawing.Size(203, 183);
             EffectsDock.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             dockableGroupPane2});
             EffectsDock.Size = new System.Drawing.Size(604, 328);
-            Effect_Manager_Dock.Control = this.panel2;
-            Effect_Manager_Dock.Key = "Properties";
-            Effect_Manager_Dock.OriginalControlBounds = new System.Drawing.Rectangle(165, 366, 300, 150);
-            Effect_Manager_Dock.Size = new System.Drawing.Size(389, 328);
-            Effect_Manager_Dock.Text = "Properties";
+            Properties_Pane.Control = this.panel2;
+            Properties_Pane.Key = "Properties";
+            Properties_Pane.OriginalControlBounds = new System.Drawing.Rectangle(165, 366, 300, 150);
+            Properties_Pane.Size = new System.Drawing.Size(389, 328);
+            Properties_Pane.Text = "Properties";
             dockAreaPane_Bottom.Panes.AddRange(new Infragistics.Win.UltraWinDock.DockablePaneBase[] {
             EffectsDock,
-            Effect_Manager_Dock});
+            Properties_Pane});
             dockAreaPane_Bottom.SelectedTabIndex = 1;
             dockAreaPane_Bottom.Size = new System.Drawing.Size(999, 328);
             dockAreaPane_Floating2.ChildPaneStyle = Infragistics.Win.UltraWinDock.ChildPaneStyle.VerticalSplit;
