@@ -7,7 +7,7 @@ using VSDSupport;
 namespace FX_Generator
 {
     /// <summary>
-    /// Stores the Undo Redo Stack for the application.
+    /// One record of the Undo Redo Stack: a shell and a particle mix before and after an action.
     /// </summary>
     public class UndoRedoRecord
     {
